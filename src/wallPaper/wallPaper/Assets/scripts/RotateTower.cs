@@ -1,0 +1,21 @@
+using UnityEngine;
+
+public class RotateTower : MonoBehaviour {
+    public float speed = 10f;
+    public bool isEnabled = true;
+    private Vector3 my;
+	// Use this for initialization
+	void Start () {
+	    my = gameObject.transform.position;
+        my = new Vector3(0, 0, my.z);
+	}
+	
+	// Update is called once per frame
+	void Update () {
+        if(isEnabled)
+	        transform.Rotate(my * Time.deltaTime * speed);
+	}
+    public void SetRotation(bool opt) {
+        isEnabled = opt;
+    }
+}
