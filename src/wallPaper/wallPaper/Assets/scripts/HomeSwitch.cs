@@ -59,7 +59,7 @@ public class HomeSwitch : MonoBehaviour {
 
     public void changeScene(string toScene)
     {
-        
+        Application.LoadLevel(toScene);
     }
     // Use this for initialization
     void Start () {
