@@ -38,7 +38,7 @@ namespace UnityEngine
 
         public void SendMessage(string methodName, object value = null)
         {
-            foreach (MonoBehaviour behaviour in components.OfType<MonoBehaviour>().ToList())
+            foreach (MonoBehaviour behaviour in components.OfType<MonoBehaviour>())
             {
                 MethodInfo method = behaviour.GetType().GetMethod(methodName,
                     BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic);

@@ -68,7 +68,7 @@ public static class WallpaperHost
             home._dateText.enabled ? "on" : "off", camera.GetComponent<GlowEffect>().enabled ? "on" : "off",
             tower.GetComponent<RotateTower>().isEnabled ? "rotating" : "stopped", tower.transform.eulerAngles.z,
             home.cityBox.GetColor("_main_color"), home.cityBox.GetFloat("_speed_of_light"),
-            city[2].GetComponent<carMovments>().cars.Count(c => c.activeSelf));
+            GameObject.FindGameObjectsWithTag("TrafficManager")[0].GetComponent<carMovments>().cars.Count(c => c.activeSelf));
     }
 
     public static void Run(TextReader input, TextWriter output)
