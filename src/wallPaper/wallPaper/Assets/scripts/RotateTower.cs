@@ -6,8 +6,7 @@ public class RotateTower : MonoBehaviour {
     private Vector3 my;
 	// Use this for initialization
 	void Start () {
-	    my = gameObject.transform.position;
-        my = new Vector3(0, 0, my.z);
+        my = new Vector3(0, 0, 1);
 	}
 	
 	// Update is called once per frame
