@@ -86,8 +86,7 @@ public class CityTests
         float[] Angles() => towers.Select(t => t.transform.eulerAngles.z).ToArray();
         towers[0].transform.position = new Vector3(0, 3, 0);
         towers[1].transform.position = new Vector3(4, 3, -3);
-        foreach (GameObject tower in towers)
-            tower.SendMessage("Start");
+        WallpaperHost.Send(towers, "Start");
         WallpaperHost.RunSecond(city);
         float[] turned = Angles();
         Assert.All(turned, angle => Assert.Equal(10f, angle, 0.01f));
