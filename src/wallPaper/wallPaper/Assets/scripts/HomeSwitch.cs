@@ -181,11 +181,10 @@ public class HomeSwitch : MonoBehaviour {
             res = true;
         else
             res = false;
-        GameObject[] arr = GameObject.FindGameObjectsWithTag("RotatingTopTower");
-        for (int i = 0; i < arr.Length; i++)
+        GameObject[] towers = GameObject.FindGameObjectsWithTag("RotatingTopTower");
+        for (int i = 0; i < towers.Length; i++)
         {
-            GameObject x = arr[i];
-            x.GetComponent<RotateTower>().SetRotation(res);
+            towers[i].GetComponent<RotateTower>().SetRotation(res);
         }
     }
 
@@ -733,11 +732,10 @@ public class HomeSwitch : MonoBehaviour {
         }
     }
     public void changeTrafficStat(string opt) {
-        GameObject[] arr = GameObject.FindGameObjectsWithTag("TrafficManager");
-        for (int i = 0; i < arr.Length; i++)
+        GameObject[] trafficManagers = GameObject.FindGameObjectsWithTag("TrafficManager");
+        for (int i = 0; i < trafficManagers.Length; i++)
         {
-            GameObject x = arr[i];
-            x.GetComponent<carMovments>().SetAmountOfCars(opt);
+            trafficManagers[i].GetComponent<carMovments>().SetAmountOfCars(opt);
         }
     
     
