@@ -126,8 +126,7 @@ public class HomeSwitch : MonoBehaviour {
     }
     public void showDate(string value)
     {
-        bool check = Boolean.Parse(value);
-        if (check)
+        if (Boolean.Parse(value))
         {
             _dateText.enabled = true;
         }
@@ -138,8 +137,7 @@ public class HomeSwitch : MonoBehaviour {
     }
     public void showHideGlow(string value)
     {
-        bool check = Boolean.Parse(value);
-        if (check)
+        if (Boolean.Parse(value))
         {
             _glowScript.enabled = true;
         }
@@ -159,8 +157,7 @@ public class HomeSwitch : MonoBehaviour {
             if (transform.position.x > LEFT_LIMIT)
             {
                 camOffsetFactor -= 0.25f;
-                string offset = camOffsetFactor.ToString();
-                SetCamOffset(offset);
+                SetCamOffset(camOffsetFactor.ToString());
             }
         }
         else if (swipe == "LEFT")
@@ -168,8 +165,7 @@ public class HomeSwitch : MonoBehaviour {
             if (transform.position.x < RIGHT_LIMIT)
             {
                 camOffsetFactor += (0.25f);
-                string offset = camOffsetFactor.ToString();
-                SetCamOffset(offset);
+                SetCamOffset(camOffsetFactor.ToString());
             }
         }
         
